@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ButtonScale : MonoBehaviour
+{
+    Button button;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        button = GetComponent<Button>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       
+    }
+
+    public void ButtonScaling()
+    {
+        button.transform.localScale -= new Vector3(.1f, .1f, 0);
+        // Each press queues its own restore, so quick repeated presses shrink further but still
+        // return to full size.
+        Invoke("ButtonAuotScale", .2f);
+    }
+
+    public void ButtonAuotScale()
+    {
+        button.transform.localScale += new Vector3(.1f, .1f, 0);
+    }
+}
