@@ -22,10 +22,10 @@ public class ButtonScale : MonoBehaviour
         button.transform.localScale -= new Vector3(.1f, .1f, 0);
         // Each press queues its own restore, so quick repeated presses shrink further but still
         // return to full size.
-        Invoke("ButtonAuotScale", .2f);
+        Invoke("ButtonAutoScale", .2f);
     }
 
-    public void ButtonAuotScale()
+    public void ButtonAutoScale()
     {
         button.transform.localScale += new Vector3(.1f, .1f, 0);
     }
